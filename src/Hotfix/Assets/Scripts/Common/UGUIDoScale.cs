@@ -1,0 +1,63 @@
+using UnityEngine;
+using DG.Tweening;
+
+public class UGUIDoScale : MonoBehaviour
+{
+    [SerializeField]
+    private Vector3 m_from = new Vector3(1, 1, 1);  // 起始值
+    [SerializeField]
+    private Vector3 m_to = new Vector3(1.2f, 1.2f, 1.0f);  // 结束值
+
+    [SerializeField]
+    private float m_scaleTime = 0.3f;
+    [SerializeField]
+    private float m_duration = 0.1f;
+    [SerializeField]
+    private float m_waitTime = 0.3f;
+    private RectTransform m_imgTransform;
+    private DG.Tweening.Ease m_myEase = DG.Tweening.Ease.InOutBack;
+    private float m_passTime = 0;
+
+    DG.Tweening.Sequence quence;
+
+    // Use this for initialization
+    void Start()
+    {
+        updatePlayAni();
+    }
+
+    private void updatePlayAni()
+    {
+
+        m_imgTransform = this.transform.GetComponent<RectTransform>();
+        quence = DG.Tweening.DOTween.Sequence();
+
+        quence.Append(m_imgTransform.DOScale(m_to, m_scaleTime));
+        quence.AppendInterval(m_duration);
+        quence.Append(m_imgTransform.DOScale(m_from, m_scaleTime));
+        quence.AppendInterval(m_waitTime);
+        quence.SetLoops(-1);
+    }
+
+    public void ShowAnim(bool isShow)
+    {
+        if (isShow)
+        {
+            quence.Play();
+        }
+        else
+        {
+            quence.Pause();
+            m_imgTransform.localScale = Vector3.one;
+        }
+    }
+
+    public void updateInfo(Vector3 from, Vector3 to, float scaleTime, float duration, float waitTime)
+    {
+        m_from = from;
+        m_to = to;
+        m_scaleTime = scaleTime;
+        m_duration = duration;
+        m_waitTime = waitTime;
+    }
+}
