@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class Util
+{
+    public static bool IsDevelopModle()
+    {
+        return Debug.isDebugBuild;
+    }
+}
