@@ -50,8 +50,8 @@ public class RyAsset
 
     public bool AllowDelete
     {
-        get;
-        set;
+        get { return allowDelete; }
+        set { allowDelete = value; }
     }
 
     public int RefCount
