@@ -36,6 +36,8 @@ public static class Program
             Console.WriteLine("Start-up did not complete within 600 frames");
             return 1;
         }
+        RyAsset manifest = AssetManager.instance.LoadAsset("data", AssetPathType.Type_RunAssets);
+        Console.WriteLine("manifest bundle loaded: " + string.Join(", ", manifest.AssetBundle.GetAllAssetNames()));
         Console.WriteLine("version: " + AssetManager.instance.versionStr);
         Console.WriteLine("files: " + AssetManager.instance.fileListStr.Trim());
         foreach (string file in Directory.GetFiles(Application.persistentDataPath, "*", SearchOption.AllDirectories))
@@ -44,7 +46,7 @@ public static class Program
         }
         Console.WriteLine("Start-up completed in " + Time.frameCount + " frames");
 
-        Object.Destroy(client);
+        UnityEngine.Object.Destroy(client);
         Host.Frame();
         Console.WriteLine("ClientProxy destroyed");
         return 0;
