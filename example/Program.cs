@@ -21,16 +21,7 @@ public static class Program
         Directory.CreateDirectory(Application.persistentDataPath);
         Console.WriteLine("persistentDataPath: " + Application.persistentDataPath);
 
-        GameObject canvas = new GameObject("Canvas");
-        canvas.AddComponent<Canvas>();
-        canvas.AddComponent<CanvasScaler>();
-        for (int i = 1; i <= 7; i++)
-        {
-            new GameObject("layer" + i).transform.SetParent(canvas.transform, false);
-        }
-        GameObject client = new GameObject("ClientProxy");
-        client.AddComponent<ClientProxy>();
-
+        GameObject client = BuildScene();
         if (!Host.RunUntil(() => LuaClient.Instance != null, 600))
         {
             Console.WriteLine("Start-up did not complete within 600 frames");
@@ -50,5 +41,20 @@ public static class Program
         Host.Frame();
         Console.WriteLine("ClientProxy destroyed");
         return 0;
+    }
+
+    // The first scene: "Canvas" with layer1..layer7, which UIManager looks up, and ClientProxy on its own object.
+    public static GameObject BuildScene()
+    {
+        GameObject canvas = new GameObject("Canvas");
+        canvas.AddComponent<Canvas>();
+        canvas.AddComponent<CanvasScaler>();
+        for (int i = 1; i <= 7; i++)
+        {
+            new GameObject("layer" + i).transform.SetParent(canvas.transform, false);
+        }
+        GameObject client = new GameObject("ClientProxy");
+        client.AddComponent<ClientProxy>();
+        return client;
     }
 }

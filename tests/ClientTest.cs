@@ -7,7 +7,6 @@ using System.Security.Cryptography;
 using System.Text;
 using LuaInterface;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -111,18 +110,10 @@ public abstract class ClientTest : IDisposable
         return Convert.ToHexString(MD5.HashData(File.ReadAllBytes(path))).ToLowerInvariant();
     }
 
-    // What Unity and the first scene do: the Canvas with its layers, then ClientProxy, run until Lua is up.
+    // The start as the example makes it, run until Lua is up.
     protected GameObject StartUp()
     {
-        GameObject canvas = new GameObject("Canvas");
-        canvas.AddComponent<Canvas>();
-        canvas.AddComponent<CanvasScaler>();
-        for (int i = 1; i <= 7; i++)
-        {
-            new GameObject("layer" + i).transform.SetParent(canvas.transform, false);
-        }
-        GameObject client = new GameObject("ClientProxy");
-        client.AddComponent<ClientProxy>();
+        GameObject client = Program.BuildScene();
         Assert.True(Host.RunUntil(() => LuaClient.Instance != null, 600));
         return client;
     }
