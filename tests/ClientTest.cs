@@ -15,6 +15,7 @@ using Xunit;
 // and the engine's log (Debug.Log, Lua's print) captured.
 public abstract class ClientTest : IDisposable
 {
+    private readonly string root;
     protected readonly string streaming;
     protected readonly string persistent;
     private readonly Dictionary<string, string> manifest = new Dictionary<string, string>();
@@ -25,7 +26,7 @@ public abstract class ClientTest : IDisposable
     {
         Host.Reset();
         Singleton<AssetPath>.DestroyInstance();
-        string root = Directory.CreateTempSubdirectory("client").FullName;
+        root = Directory.CreateTempSubdirectory("client").FullName;
         streaming = Path.Combine(root, "StreamingAssets");
         persistent = Path.Combine(root, "persistent");
         Directory.CreateDirectory(persistent);
@@ -51,6 +52,7 @@ public abstract class ClientTest : IDisposable
     {
         Host.Reset();
         Console.SetOut(console);
+        Directory.Delete(root, true);
     }
 
     protected static byte[] Text(string text)
