@@ -145,6 +145,8 @@ public class WidgetTests : ClientTest
         GameObjectUtil.Destroy(panel, 1f);
         Host.Frame();
         Assert.True(other == null);
+        Assert.Equal(1, root.transform.childCount);
+        Assert.Same(panel.transform, root.transform.GetChild(0));
         Assert.False(panel == null);
         Frames(60);
         Assert.True(panel == null);

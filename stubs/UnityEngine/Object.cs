@@ -350,7 +350,7 @@ namespace UnityEngine
             }
             if (!ReferenceEquals(m_Transform.parent, null))
             {
-                m_Transform.parent.children.Remove(m_Transform);
+                m_Transform.parent.children.RemoveAll(child => ReferenceEquals(child, m_Transform));
             }
             destroyed = true;
             Host.scene.Remove(this);
