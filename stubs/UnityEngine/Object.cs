@@ -353,7 +353,7 @@ namespace UnityEngine
                 m_Transform.parent.children.RemoveAll(child => ReferenceEquals(child, m_Transform));
             }
             destroyed = true;
-            Host.scene.Remove(this);
+            Host.scene.RemoveAll(go => ReferenceEquals(go, this));
         }
     }
 
@@ -403,7 +403,7 @@ namespace UnityEngine
             destroyed = true;
             if (!(this is Transform))
             {
-                gameObjectRef.components.Remove(this);
+                gameObjectRef.components.RemoveAll(c => ReferenceEquals(c, this));
             }
         }
     }
