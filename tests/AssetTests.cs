@@ -27,6 +27,17 @@ public class AssetTests : ClientTest
         Assert.True(LuaClient.Instance == null);
     }
 
+    [Fact]
+    public void AStartWhoseFileListCannotBeReadStopsWithTheError()
+    {
+        File.WriteAllText(Path.Combine(persistent, "version.txt"), "1.0.0");
+        File.Delete(Path.Combine(streaming, "files.txt"));
+        Program.BuildScene();
+        Assert.False(Host.RunUntil(() => LuaClient.Instance != null, 60));
+        Assert.Contains("files.txt: ", Log);
+        Assert.Null(AssetManager.instance.fileListStr);
+    }
+
     [Theory]
     [InlineData("1.0.0", "1.0.1", true)]
     [InlineData("1.0.9", "1.1.0", true)]

@@ -54,6 +54,11 @@ public class ClientProxy : MonoBehaviour
         Debugger.Log(path);
         WWW www = new WWW(path);
         yield return www;
+        if (www.error != null)
+        {
+            Debug.LogError(path + ": " + www.error);
+            yield break;
+        }
 
         AssetManager.instance.versionStr = www.text;
 
@@ -66,6 +71,11 @@ public class ClientProxy : MonoBehaviour
         Debugger.Log(path);
         WWW www = new WWW(path);
         yield return www;
+        if (www.error != null)
+        {
+            Debug.LogError(path + ": " + www.error);
+            yield break;
+        }
 
         AssetManager.instance.fileListStr = www.text;
 
