@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
@@ -36,6 +37,21 @@ public class AssetTests : ClientTest
         Assert.False(Host.RunUntil(() => LuaClient.Instance != null, 60));
         Assert.Contains("files.txt: ", Log);
         Assert.Null(AssetManager.instance.fileListStr);
+    }
+
+    [Fact]
+    public void WaitInitEndsOnceTheManifestIsLoaded()
+    {
+        Bundle("window", "common", ("window.prefab", Text("window: RectTransform")));
+        List<string> dependencies = null;
+        IEnumerator WaitThenRead()
+        {
+            yield return AssetManager.instance.StartCoroutine(AssetManager.instance.WaitInit());
+            dependencies = AssetManager.instance.GetAllDependencies("window");
+        }
+        AssetManager.instance.StartCoroutine(WaitThenRead());
+        Frames(10);
+        Assert.Equal(new List<string> { "window", "common" }, dependencies);
     }
 
     [Theory]
@@ -157,5 +173,11 @@ public class AssetTests : ClientTest
         Assert.Equal(new byte[] { 1, 0, 2 }, File.ReadAllBytes(target));
         AssetManager.instance.FileCopy(target, Path.Combine(persistent, "copy.bin"));
         Assert.Equal(new byte[] { 1, 0, 2 }, File.ReadAllBytes(Path.Combine(persistent, "copy.bin")));
+
+        RyAsset manifest = AssetManager.instance.LoadAsset("data", AssetPathType.Type_RunAssets);
+        manifest.RefCount++;
+        AssetManager.instance.DestroyLoadedAsset(manifest);
+        AssetManager.instance.DestroyLoadedAsset(null);
+        Assert.Same(manifest, AssetManager.instance.LoadAsset("data", AssetPathType.Type_RunAssets));
     }
 }

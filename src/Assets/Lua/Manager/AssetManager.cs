@@ -220,7 +220,7 @@ public class AssetManager : MonoBehaviour
     public IEnumerator WaitInit()
     {
         yield return StartCoroutine(checkLocalPath());
-        if (!init)
+        while (!init)
         {
             yield return 0;
         }
@@ -522,7 +522,7 @@ public class AssetManager : MonoBehaviour
 
     public void DestroyLoadedAsset(RyAsset asset)
     {
-        if (asset == null && asset.RefCount <= 0)
+        if (asset == null || asset.RefCount > 0)
         {
             return;
         }
