@@ -61,6 +61,18 @@ public class AudioTests : ClientTest
     }
 
     [Fact]
+    public void ASoundWhoseBundleFailedToLoadLoadsWhenAskedForAgain()
+    {
+        AudioManager audio = StartAudio(0);
+        audio.PlayAudio("late");
+        Frames(150);
+        Bundle("late", "", ("late.prefab", Text("late: AudioSource")));
+        audio.PlayAudio("late");
+        Frames(2);
+        Assert.True(Source("late").isPlaying);
+    }
+
+    [Fact]
     public void TheVoicePrefTurnsAudioOff()
     {
         AudioManager audio = StartAudio(1);

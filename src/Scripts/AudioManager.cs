@@ -220,9 +220,12 @@ public class AudioManager : MonoBehaviour {
         yield return StartCoroutine(batchAsset.Wating());
         batchAsset.LoadAll();
         RyAsset asset = batchAsset.GetAsset(0);
-        GameObject obj = asset.AssetBundle.LoadAsset(asset.AssetBundle.GetAllAssetNames()[0]) as GameObject;
-        
         mLoadingAudio.Remove(audioName);
+
+        if (asset.AssetBundle == null)
+            yield break;
+
+        GameObject obj = asset.AssetBundle.LoadAsset(asset.AssetBundle.GetAllAssetNames()[0]) as GameObject;
 
         if (obj == null)
             yield break;
