@@ -74,6 +74,10 @@ public class UiTests : ClientTest
         Assert.Contains("quiet\tok", Log);
         Assert.Equal(1f, ok.transform.localScale.x);
         Assert.False(audio.transform.Find("sound_click").GetComponent<AudioSource>().isPlaying);
+
+        ui.RemoveClick(ok);
+        ok.GetComponent<Button>().onClick.Invoke();
+        Assert.Equal(2, Log.Split("quiet\tok").Length);
     }
 
     [Fact]
@@ -86,6 +90,12 @@ public class UiTests : ClientTest
         ui.AddToggleValueChanged(sound, Lua("function toggled(go) print('toggled', go) end", "toggled"));
         sound.GetComponent<Toggle>().isOn = true;
         Assert.Contains("toggled\tsound", Log);
+        ui.AddToggleValueChanged(sound, Lua("function again(go) print('again', go) end", "again"));
+        sound.GetComponent<Toggle>().isOn = false;
+        ui.RemoveToggleValueChanged(sound);
+        sound.GetComponent<Toggle>().isOn = true;
+        Assert.Equal(2, Log.Split("toggled\tsound").Length);
+        Assert.Equal(2, Log.Split("again\tsound").Length);
 
         GameObject ok = window.transform.Find("ok").gameObject;
         ok.AddComponent<UGUIForDrag>();

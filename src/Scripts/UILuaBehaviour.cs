@@ -171,6 +171,7 @@ public class UILuaBehaviour : MonoBehaviour {
 			luafunc.Dispose();
 			luafunc = null;
 			buttons.Remove(go);
+			go.GetComponent<Button>().onClick.RemoveAllListeners();
 		}
 	}
 
@@ -192,6 +193,7 @@ public class UILuaBehaviour : MonoBehaviour {
                 }
                 toggles.Remove(go);
             }
+            go.GetComponent<Toggle>().onValueChanged.RemoveAllListeners();
             
         }
         toggles.Add(go, luafunc);
@@ -217,6 +219,7 @@ public class UILuaBehaviour : MonoBehaviour {
             luafunc.Dispose();
             luafunc = null;
             toggles.Remove(go);
+            go.GetComponent<Toggle>().onValueChanged.RemoveAllListeners();
         }
     }
 
