@@ -100,7 +100,7 @@ public class UGUIForDrag : MonoBehaviour, IDragHandler, IBeginDragHandler, IEndD
             return true;
 
         };
-        Func<Transform, bool> ImgParticle = (tran) =>
+        Func<Transform, bool> TranColor = (tran) =>
         {
             if (null == tran)
                 return false;
@@ -110,7 +110,7 @@ public class UGUIForDrag : MonoBehaviour, IDragHandler, IBeginDragHandler, IEndD
             TextColors(tran.GetComponentsInChildren<Text>());
             return true;
         };
-        ImgParticle(prefabTran);
+        TranColor(prefabTran);
         CanvasGroup group = prefabTran.gameObject.AddComponent<CanvasGroup>();
         group.blocksRaycasts = false;
     }

@@ -422,10 +422,10 @@ public class AssetManager : MonoBehaviour
     }
     public void LoadAssetSpriteAsync(Image img, string altasName, string spriteName, LuaFunction func)
     {
-        StartCoroutine(LoadSpriteSprite(img, altasName, spriteName, func));
+        StartCoroutine(LoadSpriteAsset(img, altasName, spriteName, func));
     }
 
-    IEnumerator LoadSpriteSprite(Image img, string altasName, string spriteName, LuaFunction func)
+    IEnumerator LoadSpriteAsset(Image img, string altasName, string spriteName, LuaFunction func)
     {
         List<string> pathList = GetAllDependencies(altasName.ToLower());
         BatchAsset batchAsset = LoadBatchAsset(pathList, AssetPathType.Type_RunAssets);

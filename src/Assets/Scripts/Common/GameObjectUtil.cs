@@ -163,17 +163,17 @@ public class GameObjectUtil {
     {
         sequence.AppendCallback(callback);
    }
-    public static void AppendColor(Sequence sequence, UnityEngine.UI.Text tran, float r, float g, float b, float a, float time )
+    public static void AppendColor(Sequence sequence, UnityEngine.UI.Text text, float r, float g, float b, float a, float time )
     {
-        sequence.Append(tran.DOColor(new Color(r, g, b, a), time));
+        sequence.Append(text.DOColor(new Color(r, g, b, a), time));
     }
-    public static void AppendColor(Sequence sequence, UnityEngine.UI.Image tran, float r, float g, float b, float a, float time )
+    public static void AppendColor(Sequence sequence, UnityEngine.UI.Image image, float r, float g, float b, float a, float time )
     {
-        sequence.Append(tran.DOColor(new Color(r, g, b, a), time ));
+        sequence.Append(image.DOColor(new Color(r, g, b, a), time ));
     }
-    public static void AppendColor(Sequence sequence, UnityEngine.UI.Outline tran, float r, float g, float b, float a, float time)
+    public static void AppendColor(Sequence sequence, UnityEngine.UI.Outline outline, float r, float g, float b, float a, float time)
     {
-        sequence.Append(tran.DOColor(new Color(r, g, b, a), time));
+        sequence.Append(outline.DOColor(new Color(r, g, b, a), time));
     }
     public static void AppendDOAnchorPos(Sequence sequence, RectTransform Rect, float x, float y, float time )
     {
@@ -248,8 +248,8 @@ public class GameObjectUtil {
     {
     }
 
-    public static void SetLoops(Sequence sequence, int index) {
-        sequence.SetLoops<Sequence>(index);
+    public static void SetLoops(Sequence sequence, int loops) {
+        sequence.SetLoops<Sequence>(loops);
     }
 
     public static void Play(Sequence sequence) {
@@ -262,18 +262,18 @@ public class GameObjectUtil {
         return sequence.IsPlaying();
     }
 
-    public static void DOColor(Text tran, float r, float g, float b, float a,  float time)
+    public static void DOColor(Text text, float r, float g, float b, float a,  float time)
     {
-        tran.DOColor(new Color(r, g, b, a), time);
+        text.DOColor(new Color(r, g, b, a), time);
     }
 
-    public static void DOColor(Image tran, float r, float g, float b, float a,  float time)
+    public static void DOColor(Image image, float r, float g, float b, float a,  float time)
     {
-        tran.DOColor(new Color(r, g, b, a), time);
+        image.DOColor(new Color(r, g, b, a), time);
     }
-    public static void DOColor(Outline tran, float r, float g, float b, float a,  float time)
+    public static void DOColor(Outline outline, float r, float g, float b, float a,  float time)
     {
-        tran.DOColor(new Color(r, g, b, a), time);
+        outline.DOColor(new Color(r, g, b, a), time);
     }
     public static void DOAnchorPos(Sequence sequence,RectTransform Rect, float x, float y, float time)
     {

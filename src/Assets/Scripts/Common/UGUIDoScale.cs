@@ -18,7 +18,7 @@ public class UGUIDoScale : MonoBehaviour
     private DG.Tweening.Ease m_myEase = DG.Tweening.Ease.InOutBack;
     private float m_passTime = 0;
 
-    DG.Tweening.Sequence quence;
+    DG.Tweening.Sequence sequence;
 
     // Use this for initialization
     void Start()
@@ -30,24 +30,24 @@ public class UGUIDoScale : MonoBehaviour
     {
 
         m_imgTransform = this.transform.GetComponent<RectTransform>();
-        quence = DG.Tweening.DOTween.Sequence();
+        sequence = DG.Tweening.DOTween.Sequence();
 
-        quence.Append(m_imgTransform.DOScale(m_to, m_scaleTime));
-        quence.AppendInterval(m_duration);
-        quence.Append(m_imgTransform.DOScale(m_from, m_scaleTime));
-        quence.AppendInterval(m_waitTime);
-        quence.SetLoops(-1);
+        sequence.Append(m_imgTransform.DOScale(m_to, m_scaleTime));
+        sequence.AppendInterval(m_duration);
+        sequence.Append(m_imgTransform.DOScale(m_from, m_scaleTime));
+        sequence.AppendInterval(m_waitTime);
+        sequence.SetLoops(-1);
     }
 
     public void ShowAnim(bool isShow)
     {
         if (isShow)
         {
-            quence.Play();
+            sequence.Play();
         }
         else
         {
-            quence.Pause();
+            sequence.Pause();
             m_imgTransform.localScale = Vector3.one;
         }
     }
