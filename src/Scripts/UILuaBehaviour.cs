@@ -83,7 +83,7 @@ public class UILuaBehaviour : MonoBehaviour {
     public void AddNumberAnimation(LuaFunction func, int oldValue,int newValue,float duration) {
         DOTween.To((float value) => {
             func.Call<float>(value);
-        }, (float)oldValue, (float)newValue, duration)
+        }, oldValue, newValue, duration)
         .OnComplete(()=>{
             func.Dispose();
         });
@@ -93,7 +93,7 @@ public class UILuaBehaviour : MonoBehaviour {
     {
         DOTween.To((float value) => {
             func.Call<float>(value);
-        }, (float)oldValue, (float)newValue, duration)
+        }, oldValue, newValue, duration)
        .OnComplete(() => {
            func.Dispose();
            callback();
@@ -149,7 +149,6 @@ public class UILuaBehaviour : MonoBehaviour {
             {
                 Sequence s = DOTween.Sequence();
                 RectTransform rect = go.GetComponent<RectTransform>();
-                Vector3 s_v3 = rect.localScale;
                 s.Append(rect.DOScale(new Vector3(1.2f, 1.2f, 1.2f), 0.06f));
                 s.Append(rect.DOScale(new Vector3(1.0f, 1.0f, 1.0f), 0.06f));
                 s.Play();

@@ -40,7 +40,7 @@ public class AssetManager : MonoBehaviour
                 tf.localEulerAngles = Vector3.zero;
                 tf.localScale = Vector3.one;
 
-                mInst = (AssetManager)mgr.AddComponent<AssetManager>();
+                mInst = mgr.AddComponent<AssetManager>();
                 mInst.Init();
             }
 
@@ -276,9 +276,7 @@ public class AssetManager : MonoBehaviour
     /// </summary>
     public BatchAsset LoadBatchAsset(List<string> paths, AssetPathType pathType, BatchComplete completeFun = null, AssetType assetType = AssetType.Default)
     {
-        BatchAsset batch = BatchAsset.CreateBatch(paths, pathType, completeFun, assetType);
-
-        return batch;
+        return BatchAsset.CreateBatch(paths, pathType, completeFun, assetType);
     }
 
     protected RyAsset FindAsset(string path, AssetPathType pathType)
@@ -417,8 +415,7 @@ public class AssetManager : MonoBehaviour
     /// <returns></returns>
     public Object LoadAssetSpriteSync(string resPath)
     {
-        Object itemBg = null;
-        return itemBg;
+        return null;
     }
     public void LoadAssetSpriteAsync(Image img, string altasName, string spriteName, LuaFunction func)
     {

@@ -156,8 +156,7 @@ public class GameObjectUtil {
 
     //创建并返回一个 dotween
     public static Sequence CreateDOTween() {
-        Sequence sequence = DOTween.Sequence();
-        return sequence;
+        return DOTween.Sequence();
     }
     public static void AppendCallback(Sequence sequence,TweenCallback callback)
     {

@@ -165,7 +165,7 @@ public class ExternalInterfaceWrap
     {
         try
         {
-            LuaInterface.ToLua.Push(L, (UnityEngine.Object)ExternalInterface.instance);
+            LuaInterface.ToLua.Push(L, ExternalInterface.instance);
             return 1;
         }
         catch (Exception e)
