@@ -21,7 +21,7 @@ namespace UnityEngine
             Time.Advance();
             foreach (Behaviour behaviour in starting.ToArray())
             {
-                if (behaviour.destroyed || !behaviour.isOn)
+                if (behaviour.destroyed || !behaviour.isActiveAndEnabled)
                 {
                     continue;
                 }
@@ -34,7 +34,7 @@ namespace UnityEngine
                 foreach (Component component in go.components.ToArray())
                 {
                     Behaviour behaviour = component as Behaviour;
-                    if (behaviour != null && behaviour.isOn && behaviour.started)
+                    if (behaviour != null && behaviour.isActiveAndEnabled && behaviour.started)
                     {
                         Send(behaviour, "Update");
                     }
@@ -135,18 +135,18 @@ namespace UnityEngine
                 Send(behaviour, "Awake");
             }
             bool on = live && behaviour.enabled;
-            if (on && !behaviour.isOn)
+            if (on && !behaviour.isActiveAndEnabled)
             {
-                behaviour.isOn = true;
+                behaviour.isActiveAndEnabled = true;
                 Send(behaviour, "OnEnable");
                 if (!behaviour.started && !starting.Contains(behaviour))
                 {
                     starting.Add(behaviour);
                 }
             }
-            else if (!on && behaviour.isOn)
+            else if (!on && behaviour.isActiveAndEnabled)
             {
-                behaviour.isOn = false;
+                behaviour.isActiveAndEnabled = false;
                 Send(behaviour, "OnDisable");
             }
         }
@@ -158,9 +158,9 @@ namespace UnityEngine
             {
                 return;
             }
-            if (behaviour.isOn)
+            if (behaviour.isActiveAndEnabled)
             {
-                behaviour.isOn = false;
+                behaviour.isActiveAndEnabled = false;
                 Send(behaviour, "OnDisable");
             }
             if (behaviour.awoken)

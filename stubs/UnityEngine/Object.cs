@@ -413,7 +413,7 @@ namespace UnityEngine
         private bool m_Enabled = true;
         internal bool awoken;
         internal bool started;
-        internal bool isOn;
+        internal bool isActiveAndEnabled;
 
         public bool enabled
         {
