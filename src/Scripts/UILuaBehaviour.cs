@@ -150,7 +150,7 @@ public class UILuaBehaviour : MonoBehaviour {
                 Sequence s = DOTween.Sequence();
                 RectTransform rect = go.GetComponent<RectTransform>();
                 s.Append(rect.DOScale(new Vector3(1.2f, 1.2f, 1.2f), 0.06f));
-                s.Append(rect.DOScale(new Vector3(1.0f, 1.0f, 1.0f), 0.06f));
+                s.Append(rect.DOScale(Vector3.one, 0.06f));
                 s.Play();
             }
 

@@ -80,7 +80,7 @@ public class UIManager : MonoBehaviour {
         canvas = gameObject.GetComponent<Canvas>();
         canvasScaler = gameObject.GetComponent<CanvasScaler>();
         layers = new Transform[7];
-        for (int i = 0; i < 7; i++)
+        for (int i = 0; i < layers.Length; i++)
         {
             layers[i] = gameObject.transform.Find("layer" + (i + 1));
         }

@@ -50,7 +50,7 @@ public class UGUIForDrag : MonoBehaviour, IDragHandler, IBeginDragHandler, IEndD
         }
 
         prefabTran = Instantiate(this.transform, GameObject.Find("Canvas").transform);
-        prefabTran.localScale = new Vector3(1, 1, 1);
+        prefabTran.localScale = Vector3.one;
 
         Func<Image, bool> ImgColor = (img) =>
         {

@@ -4,7 +4,7 @@ using DG.Tweening;
 public class UGUIDoScale : MonoBehaviour
 {
     [SerializeField]
-    private Vector3 m_from = new Vector3(1, 1, 1);  // 起始值
+    private Vector3 m_from = Vector3.one;  // 起始值
     [SerializeField]
     private Vector3 m_to = new Vector3(1.2f, 1.2f, 1.0f);  // 结束值
 
