@@ -39,7 +39,7 @@ public class BridgeTests : ClientTest
         return port;
     }
 
-    // A server on 127.0.0.1 that answers each request with its method and body.
+    // A server on 127.0.0.1 that answers each request with its method and body, /error with status 500.
     private static HttpListener Serve(int port)
     {
         HttpListener listener = new HttpListener();
@@ -59,6 +59,10 @@ public class BridgeTests : ClientTest
                     return;
                 }
                 string body = new StreamReader(context.Request.InputStream).ReadToEnd();
+                if (context.Request.Url.AbsolutePath == "/error")
+                {
+                    context.Response.StatusCode = 500;
+                }
                 byte[] reply = Encoding.UTF8.GetBytes(context.Request.HttpMethod + " " + context.Request.Url.AbsolutePath + " " + body);
                 context.Response.OutputStream.Write(reply, 0, reply.Length);
                 context.Response.Close();
@@ -84,11 +88,12 @@ public class BridgeTests : ClientTest
             Assert.Contains("posted\tPOST /api {\"b\":2}", Log);
             Assert.Contains("got\tGET /api \t9", Log);
             Assert.DoesNotContain("failed", Log);
+            Assert.Throws<LuaException>(() => fail.Call());
         }
     }
 
     [Fact]
-    public void ARequestThatCannotConnectCallsLuasErrorCallback()
+    public void ARequestThatCannotConnectOrGetsAnErrorStatusCallsLuasErrorCallback()
     {
         StartUp();
         string url = "http://127.0.0.1:" + FreePort() + "/";
@@ -99,6 +104,16 @@ public class BridgeTests : ClientTest
         Assert.Contains("postFailed\t", Log);
         Assert.Contains("getFailed\t", Log);
         Assert.DoesNotContain("ok\t", Log);
+        Assert.Throws<LuaException>(() => ok.Call());
+
+        int port = FreePort();
+        using (HttpListener listener = Serve(port))
+        {
+            HttpUtil.Instance.sendRequest("http://127.0.0.1:" + port + "/error", "{}", Lua("function answered(s) print('answered', s) end", "answered"), Lua("function refused(e) print('refused', e) end", "refused"));
+            Frames(2);
+        }
+        Assert.Contains("refused\tHTTP/1.1 500", Log);
+        Assert.DoesNotContain("answered", Log);
     }
 
     [Fact]

@@ -104,7 +104,7 @@ namespace UnityEngine.Networking
     {
     }
 
-    public class UnityWebRequest
+    public class UnityWebRequest : IDisposable
     {
         private readonly HttpRequestMessage request;
         private string contentType;
@@ -117,6 +117,7 @@ namespace UnityEngine.Networking
         public UploadHandlerRaw uploadHandler { get; set; }
         public DownloadHandlerBuffer downloadHandler { get; set; }
         public bool isNetworkError { get; private set; }
+        public bool isHttpError { get; private set; }
         public string error { get; private set; }
 
         public void SetRequestHeader(string name, string value)
@@ -146,6 +147,7 @@ namespace UnityEngine.Networking
                 HttpResponseMessage response = WWW.http.SendAsync(request).Result;
                 if (!response.IsSuccessStatusCode)
                 {
+                    isHttpError = true;
                     error = "HTTP/1.1 " + (int)response.StatusCode + " " + response.ReasonPhrase;
                 }
                 if (downloadHandler != null)
@@ -161,6 +163,11 @@ namespace UnityEngine.Networking
             UnityWebRequestAsyncOperation operation = new UnityWebRequestAsyncOperation();
             operation.isDone = true;
             return operation;
+        }
+
+        public void Dispose()
+        {
+            request.Dispose();
         }
     }
 }

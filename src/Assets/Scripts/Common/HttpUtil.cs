@@ -24,21 +24,22 @@ public class HttpUtil : MonoBehaviour
         request.ContentType = "application/json";
         request.ContentLength = Encoding.UTF8.GetByteCount(content);
 
-        Stream myRequestStream = request.GetRequestStream();
-        StreamWriter myStreamWriter = new StreamWriter(myRequestStream);
+        using (Stream myRequestStream = request.GetRequestStream())
+        using (StreamWriter myStreamWriter = new StreamWriter(myRequestStream))
+        {
+            myStreamWriter.Write(content);
+            myStreamWriter.Close();
+        }
 
-        myStreamWriter.Write(content);
-        myStreamWriter.Close();
-
-        HttpWebResponse response = request.GetResponse() as HttpWebResponse;
-
-        Stream myResponseStream = response.GetResponseStream();
-        StreamReader myStreamReader = new StreamReader(myResponseStream);
-
-        string retString = myStreamReader.ReadToEnd();
-        myStreamReader.Close();
-        myResponseStream.Close();
-        return retString;
+        using (HttpWebResponse response = request.GetResponse() as HttpWebResponse)
+        using (Stream myResponseStream = response.GetResponseStream())
+        using (StreamReader myStreamReader = new StreamReader(myResponseStream))
+        {
+            string retString = myStreamReader.ReadToEnd();
+            myStreamReader.Close();
+            myResponseStream.Close();
+            return retString;
+        }
     }
 
     public void sendRequest(string url, string message, LuaFunction callback, LuaFunction errorCallback)
@@ -53,23 +54,29 @@ public class HttpUtil : MonoBehaviour
 
     IEnumerator SendGetRequset(string url, LuaFunction callback, LuaFunction errorCallback)
     {
-        WWW www = new WWW(url);
-        yield return www;
-        if (www.error != null)
+        using (WWW www = new WWW(url))
         {
-            Debug.Log("http 请求错误:" + www.error);
-            if (errorCallback != null)
+            yield return www;
+            if (www.error != null)
             {
-                errorCallback.LazyCall(www.error);
-                errorCallback.Dispose();
+                Debug.Log("http 请求错误:" + www.error);
+                if (errorCallback != null)
+                {
+                    errorCallback.LazyCall(www.error);
+                    errorCallback.Dispose();
+                }
+                if (callback != null)
+                    callback.Dispose();
             }
-        }
-        else
-        {
-            if (callback != null)
+            else
             {
-                callback.LazyCall(new LuaByteBuffer(www.bytes));
-                callback.Dispose();
+                if (callback != null)
+                {
+                    callback.LazyCall(new LuaByteBuffer(www.bytes));
+                    callback.Dispose();
+                }
+                if (errorCallback != null)
+                    errorCallback.Dispose();
             }
         }
     }
@@ -78,29 +85,35 @@ public class HttpUtil : MonoBehaviour
     {
         byte[] bodyRaw = Encoding.UTF8.GetBytes(message);
 
-        UnityWebRequest request = new UnityWebRequest(url, "POST");
-        request.uploadHandler = new UploadHandlerRaw(bodyRaw);
-        request.SetRequestHeader("Content-Type", "application/json;charset=utf-8");
-        request.downloadHandler = new DownloadHandlerBuffer();
-
-        yield return request.SendWebRequest();
-
-        if (request.isNetworkError)
+        using (UnityWebRequest request = new UnityWebRequest(url, "POST"))
         {
-            Debug.Log("http 请求错误:" + request.error);
-            if (errorCallback != null)
+            request.uploadHandler = new UploadHandlerRaw(bodyRaw);
+            request.SetRequestHeader("Content-Type", "application/json;charset=utf-8");
+            request.downloadHandler = new DownloadHandlerBuffer();
+
+            yield return request.SendWebRequest();
+
+            if (request.isNetworkError || request.isHttpError)
             {
-                errorCallback.LazyCall(request.error);
-                errorCallback.Dispose();
+                Debug.Log("http 请求错误:" + request.error);
+                if (errorCallback != null)
+                {
+                    errorCallback.LazyCall(request.error);
+                    errorCallback.Dispose();
+                }
+                if (callback != null)
+                    callback.Dispose();
             }
-        }
-        else
-        {
-            string result = request.downloadHandler.text;
-            if (callback != null)
+            else
             {
-                callback.LazyCall(result);
-                callback.Dispose();
+                string result = request.downloadHandler.text;
+                if (callback != null)
+                {
+                    callback.LazyCall(result);
+                    callback.Dispose();
+                }
+                if (errorCallback != null)
+                    errorCallback.Dispose();
             }
         }
     }
