@@ -57,17 +57,21 @@ public class ExternalInterface : MonoBehaviour
     public void CallNativeMethod(string methodName, string param)
     {
         Debug.Log("ExtraInterfaceAndroidImpl CallNativeMethod methodName: " + methodName + " param: " + param);
-        AndroidJavaClass androidClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-        AndroidJavaObject androidObj = androidClass.GetStatic<AndroidJavaObject>("currentActivity");
-        androidObj.Call(methodName, param);
+        using (AndroidJavaClass androidClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+        using (AndroidJavaObject androidObj = androidClass.GetStatic<AndroidJavaObject>("currentActivity"))
+        {
+            androidObj.Call(methodName, param);
+        }
     }
 
     public string CallNativeReturnMethod(string methodName, string param)
     {
         Debug.Log("ExtraInterfaceAndroidImpl CallNativeReturnMethod methodName: " + methodName + " param: " + param);
-        AndroidJavaClass androidClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-        AndroidJavaObject androidObj = androidClass.GetStatic<AndroidJavaObject>("currentActivity");
-        return androidObj.Call<String>(methodName, param);
+        using (AndroidJavaClass androidClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+        using (AndroidJavaObject androidObj = androidClass.GetStatic<AndroidJavaObject>("currentActivity"))
+        {
+            return androidObj.Call<String>(methodName, param);
+        }
     }
     
     public void OnSdkMessage(string jsonstr)

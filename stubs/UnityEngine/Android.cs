@@ -6,9 +6,9 @@ using System.Reflection;
 
 namespace UnityEngine
 {
-    public class AndroidJavaObject
+    public class AndroidJavaObject : IDisposable
     {
-        private readonly object target;
+        private object target;
 
         public AndroidJavaObject(object target)
         {
@@ -36,12 +36,18 @@ namespace UnityEngine
                 throw e.InnerException;
             }
         }
+
+        // Lets go of the object, as Unity releases the Java reference.
+        public void Dispose()
+        {
+            target = null;
+        }
     }
 
-    public class AndroidJavaClass
+    public class AndroidJavaClass : IDisposable
     {
         private static readonly Dictionary<string, Type> registered = new Dictionary<string, Type>();
-        private readonly Type type;
+        private Type type;
 
         public AndroidJavaClass(string className)
         {
@@ -67,6 +73,11 @@ namespace UnityEngine
                 value = new AndroidJavaObject(value);
             }
             return (FieldType)value;
+        }
+
+        public void Dispose()
+        {
+            type = null;
         }
     }
 }
