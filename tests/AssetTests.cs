@@ -97,6 +97,10 @@ public class AssetTests : ClientTest
         Assert.True(batch.isDone);
         Assert.False(batch.isError);
         Assert.Equal(1, batchDone);
+        int held = batch.GetAsset(1).RefCount;
+        batch.refCount = 1;
+        batch.refCount = 0;
+        Assert.Equal(held, batch.GetAsset(1).RefCount);
         Assert.Equal(new[] { "window.prefab" }, batch.GetAsset(0).AssetBundle.GetAllAssetNames());
         Assert.Same(batch.GetAsset(1), AssetManager.instance.LoadAsset("common", AssetPathType.Type_RunAssets));
 

@@ -360,15 +360,11 @@ public class AssetManager : MonoBehaviour
         }
         mAssetsWating.Sort(delegate(RyAsset left, RyAsset right)
         {
-            if (left.assetType > right.assetType)
+            if (left.assetType != right.assetType)
             {
-                return -1;
+                return right.assetType.CompareTo(left.assetType);
             }
-            if (left.PRI > right.PRI)
-            {
-                return -1;
-            }
-            return 1;
+            return right.PRI.CompareTo(left.PRI);
         });
         RyAsset wating = mAssetsWating[0];
         mAssetsWating.RemoveAt(0);

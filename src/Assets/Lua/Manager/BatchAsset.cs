@@ -11,6 +11,7 @@ public class BatchAsset
     public BatchComplete completeHandler;
     protected List<RyAsset> mAssetList = new List<RyAsset>();
     protected int mRefCount = 0;
+    protected bool mRefCut = false;
 
     public static BatchAsset CreateBatch(List<string> paths, AssetPathType pathType, BatchComplete completeFun, AssetType assetType = AssetType.Default)
     {
@@ -159,10 +160,11 @@ public class BatchAsset
 
     protected void CutAssetRefCount()
     {
-        if (!isDone || mRefCount > 0)
+        if (!isDone || mRefCount > 0 || mRefCut)
         {
             return;
         }
+        mRefCut = true;
         for (int i = 0; i < mAssetList.Count; ++i)
         {
             RyAsset asset = mAssetList[i];

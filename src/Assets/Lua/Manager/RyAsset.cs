@@ -121,6 +121,7 @@ public class RyAsset
         if (www != null)
         {
             UnLoad(false);
+            Dispose();
             www = null;
         }
         string path = string.Empty;
