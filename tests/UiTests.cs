@@ -54,6 +54,7 @@ public class UiTests : ClientTest
         UILuaBehaviour ui = window.GetComponent<UILuaBehaviour>();
         GameObject ok = window.transform.Find("ok").gameObject;
         AudioManager audio = AudioManager.instance;
+        ok.transform.localScale = new Vector3(0.5f, 0.5f, 0.5f);
         Host.Frame();
 
         ui.AddButtonClick(ok, Lua("function first(go) print('first', go) end", "first"));
@@ -64,7 +65,7 @@ public class UiTests : ClientTest
         Frames(3);
         Assert.True(ok.transform.localScale.x > 1.05f);
         Frames(10);
-        Assert.Equal(1f, ok.transform.localScale.x, 3);
+        Assert.Equal(0.5f, ok.transform.localScale.x, 3);
         Assert.True(audio.transform.Find("sound_click").GetComponent<AudioSource>().isPlaying);
 
         ui.AddButtonNoScaleClick(ok, Lua("function quiet(go) print('quiet', go) end", "quiet"), false);
@@ -72,7 +73,7 @@ public class UiTests : ClientTest
         ok.GetComponent<Button>().onClick.Invoke();
         Frames(3);
         Assert.Contains("quiet\tok", Log);
-        Assert.Equal(1f, ok.transform.localScale.x);
+        Assert.Equal(0.5f, ok.transform.localScale.x);
         Assert.False(audio.transform.Find("sound_click").GetComponent<AudioSource>().isPlaying);
 
         ui.RemoveClick(ok);

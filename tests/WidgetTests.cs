@@ -42,6 +42,11 @@ public class WidgetTests : ClientTest
         Host.Frame();
         Assert.True(copy == null);
         Assert.Equal(new Vector2(70, 80), ended);
+
+        drag.drag = false;
+        drag.OnBeginDrag(new PointerEventData { position = new Vector2(1, 2) });
+        drag.OnEndDrag(new PointerEventData { position = new Vector2(3, 4) });
+        Assert.Equal(new Vector2(70, 80), ended);
     }
 
     [Theory]
@@ -86,6 +91,13 @@ public class WidgetTests : ClientTest
         go.GetComponent<UGUIDoScale>().ShowAnim(true);
         Frames(5);
         Assert.NotEqual(Vector3.one, go.transform.localScale);
+
+        Transform tran = go.transform;
+        Object.Destroy(go);
+        Host.Frame();
+        Vector3 scale = tran.localScale;
+        Frames(5);
+        Assert.Equal(scale, tran.localScale);
     }
 
     [Fact]
@@ -121,7 +133,7 @@ public class WidgetTests : ClientTest
 
         RectTransform rect = panel.GetComponent<RectTransform>();
         GameObjectUtil.SetAnchoredPosition3D(rect, 1, 2, 3);
-        Assert.Equal(new Vector2(1, 2), GameObjectUtil.GetAnchoredPosition3D(rect));
+        Assert.Equal(new Vector3(1, 2, 3), GameObjectUtil.GetAnchoredPosition3D(rect));
         GameObjectUtil.SetSizeDelta(rect, 40, 30);
         Assert.Equal(new Vector2(40, 30), GameObjectUtil.GetRectSize(rect));
 

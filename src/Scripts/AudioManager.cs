@@ -93,9 +93,9 @@ public class AudioManager : MonoBehaviour {
             {
                 if(source.Value.isPlaying)
                     source.Value.Stop();
+                
+                Destroy(source.Value.gameObject);
             }
-            
-            Destroy(source.Value.gameObject);
         }
 
         mAudioList.Clear();

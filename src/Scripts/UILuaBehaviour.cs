@@ -149,8 +149,9 @@ public class UILuaBehaviour : MonoBehaviour {
             {
                 Sequence s = DOTween.Sequence();
                 RectTransform rect = go.GetComponent<RectTransform>();
+                Vector3 s_v3 = rect.localScale;
                 s.Append(rect.DOScale(new Vector3(1.2f, 1.2f, 1.2f), 0.06f));
-                s.Append(rect.DOScale(Vector3.one, 0.06f));
+                s.Append(rect.DOScale(s_v3, 0.06f));
                 s.Play();
             }
 

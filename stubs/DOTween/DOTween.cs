@@ -255,6 +255,13 @@ namespace DG.Tweening
             t.playing = false;
             return t;
         }
+
+        // Stops the tween for good, without its OnComplete.
+        public static void Kill(this Tween t)
+        {
+            t.playing = false;
+            t.complete = true;
+        }
     }
 
     public static class ShortcutExtensions

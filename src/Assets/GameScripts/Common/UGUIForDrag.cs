@@ -119,6 +119,10 @@ public class UGUIForDrag : MonoBehaviour, IDragHandler, IBeginDragHandler, IEndD
     {
         if (prefabTran)
             Destroy(prefabTran.gameObject);
+        if (!drag)
+        {
+            return;
+        }
         EndDragDelegate(eventData.position);
     }
     public void OnDrop(PointerEventData eventData)

@@ -312,7 +312,7 @@ public class GameObjectUtil {
     /// <summary>
     /// 获取Rect 3D位置
     /// </summary>
-    public static Vector2 GetAnchoredPosition3D(RectTransform Rect)
+    public static Vector3 GetAnchoredPosition3D(RectTransform Rect)
     {
         return Rect.anchoredPosition3D;
     }

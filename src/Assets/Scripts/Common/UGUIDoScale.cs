@@ -39,6 +39,14 @@ public class UGUIDoScale : MonoBehaviour
         sequence.SetLoops(-1);
     }
 
+    private void OnDestroy()
+    {
+        if (sequence != null)
+        {
+            sequence.Kill();
+        }
+    }
+
     public void ShowAnim(bool isShow)
     {
         if (isShow)
